@@ -295,6 +295,12 @@ namespace Jalnora.Security.API
 		}
 
 
+	public CursorDef[] getCursors( )
+	{
+		cursorDefinitions();
+		return def;
+	}
+
 	private static CursorDef[] def;
 	private void cursorDefinitions()
 	{

@@ -21,6 +21,12 @@ namespace Jalnora.Security.API
 		}
 
 
+	public CursorDef[] getCursors( )
+	{
+		cursorDefinitions();
+		return def;
+	}
+
 	private static CursorDef[] def;
 	/// <summary>
 	/// Builds the cursor table once per process and shares it across instances through the static

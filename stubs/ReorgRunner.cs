@@ -12,7 +12,7 @@ namespace GeneXus.Reorg
    {
       /// <summary>
       /// Exits 1 on a check error or a failed block. A failed block leaves a marker beside the
-      /// database, so the next run resumes; a successful run removes it.
+      /// database, so the next run resumes; a successful run of the blocks removes it.
       /// </summary>
       public static int Main( string[] args )
       {
@@ -36,7 +36,10 @@ namespace GeneXus.Reorg
             File.WriteAllText(marker, "");
             return 1 ;
          }
-         File.Delete(marker);
+         if ( ! GXReorganization.OnlyRecordCount )
+         {
+            File.Delete(marker);
+         }
          return 0 ;
       }
    }

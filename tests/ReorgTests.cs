@@ -82,6 +82,9 @@ namespace Jalnora.Security.API.Tests
          Assert.Equal(1, Db.Run(db).Item1);
          Assert.Equal(3, Db.Count(db, "SELECT COUNT(*) FROM GXA0142"));
          Assert.True(File.Exists(db + ".resume"));
+         // Asking for the counts, which resume mode skips, keeps the run to resume.
+         Assert.Empty(Db.Run(db, "-recordcount").Item2);
+         Assert.True(File.Exists(db + ".resume"));
          // Resumed, the run skips the counts, and the check that RepositoryEvents now fails.
          Db.Execute(db, "DELETE FROM User WHERE rowid = (SELECT MAX(rowid) FROM User); CREATE TABLE RepositoryEvents (RepId INT);");
          (int code, string[] lines) = Db.Run(db);

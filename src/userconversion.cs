@@ -230,7 +230,7 @@ namespace Jalnora.Security.API
 				if ( (pr_default.getStatus(1) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (string)(GXResourceManager.GetMessage("GXM_noupdate"));
+					Gx_emsg = GXResourceManager.GetMessage("GXM_noupdate");
 				}
 				else
 				{

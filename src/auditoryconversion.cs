@@ -122,12 +122,10 @@ namespace Jalnora.Security.API
 				AV14AudActCurDet = A657AudActCurDet;
 				nV14AudActCurDet = false;
 				AV15AudActionKeyGUID1 = "";
-				nV15AudActionKeyGUID1 = false;
-				// The GUID keys are written as database null: the flag is set to true straight
-				// after being cleared, so the empty string is not what gets stored.
+				// The GUID keys are written as database null, so the empty string is not what gets
+				// stored.
 				nV15AudActionKeyGUID1 = true;
 				AV16AudActionKeyGUID2 = "";
-				nV16AudActionKeyGUID2 = false;
 				nV16AudActionKeyGUID2 = true;
 				// The character key gets the fixed value "*" and is marked not null, so every
 				// converted row carries the same value in it.

@@ -225,7 +225,6 @@ namespace Jalnora.Security.API
 		private int A648AudSesRepId ;
 		private int A647AudId ;
 		private int A1RepId ;
-		private int GIGXA0110 ;
 		private int AV2RepId ;
 		private int AV3AudId ;
 		private int AV4AudSesRepId ;
